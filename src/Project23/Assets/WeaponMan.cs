@@ -1,0 +1,27 @@
+using UnityEngine;
+
+public partial class WeaponMan : MonoBehaviour {
+
+    public float speed;
+    private Rigidbody rb;
+
+    // Use this for initialization
+    void Start() {
+        rb = GetComponent<Rigidbody>();
+        player = GameObject.FindGameObjectWithTag("Player"); 
+        rb.velocity = player.transform.forward * speed * Time.deltaTime;
+    }
+
+    // Update is called once per frame
+    void Update() {
+
+    }
+
+    void OnCollisionEnter(Collision c) {
+        string tag = c.transform.tag;
+        if (tag.Equals("Player")) {
+            Destroy(gameObject);
+            c.gameObject.GetComponent<PlayerHealth>().health--;
+        }
+    }
+}
