@@ -4,6 +4,7 @@ public partial class LandscapeMan : MonoBehaviour {
 
     float x;
     public Transform startPos;
+    public GameObject wall, rock, pebble;
     Vector3 StartPos;
 
     // Use this for initialization

@@ -13,6 +13,7 @@ public partial class PlayerMan : NetworkBehaviour {
     public float shootSpeed;
     static bool host;
     public Canvas text;
+    public GameObject pebble;
 
     void Start() {
         if (isClient && !host) {

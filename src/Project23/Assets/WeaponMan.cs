@@ -4,6 +4,7 @@ public partial class WeaponMan : MonoBehaviour {
 
     public float speed;
     private Rigidbody rb;
+    private GameObject player;
 
     // Use this for initialization
     void Start() {
