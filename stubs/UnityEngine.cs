@@ -3,17 +3,17 @@ global using Vector3 = System.Numerics.Vector3;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
+using static System.Reflection.BindingFlags;
 
 namespace UnityEngine;
 
-// Turns are only made about y: it holds that angle, in degrees.
+// Holds the turn about y alone, in degrees.
 public struct Quaternion { public float y; public static Quaternion identity; }
 
 public enum Color { none, cyan, yellow }
 public enum KeyCode { Space }
 
-// keys: those held in this frame, set by the host.
+// keys: held this frame, set by the host.
 public static class Input {
     public static string keys = "";
     public static float GetAxisRaw(string axis) => axis == "Horizontal" ? Held('d') - Held('a') : Held('w') - Held('s');
@@ -54,7 +54,7 @@ public class GameObject : Object {
     public static GameObject FindGameObjectWithTag(string tag) => scene.Find(o => o.activeSelf && o.tag == tag);
 
     public void SendMessage(string name, params object[] args) {
-        foreach (var component in components) component.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(component, args);
+        foreach (var component in components) component.GetType().GetMethod(name, Instance | Public | NonPublic)?.Invoke(component, args);
     }
 }
 

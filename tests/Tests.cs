@@ -1,4 +1,4 @@
-// The seven jobs in order, in one scene: PlayerMan's host flag is static.
+// One scene: PlayerMan's host flag is static.
 using System;
 using UnityEngine;
 
@@ -6,13 +6,15 @@ int passed = 0, failed = 0;
 void Check(string job, bool ok) { if (ok) passed++; else { failed++; Console.WriteLine("failed: " + job); } }
 var scene = GameObject.scene;
 int Count(string tag) => scene.FindAll(o => o.activeSelf && o.tag == tag).Count;
+new GameObject { tag = "Player" };
 var player = Host.Scene();
+scene[1].transform.position.Z = 9;
 var man = player.GetComponent<PlayerMan>();
 var t = player.transform;
 var material = player.GetComponent<MeshRenderer>().material;
 
 Host.Frame("");
-Check("landscape", Count("Wall") == 10 && Count("Rock") == 10 && Count("Pebble") == 145);
+Check("landscape", Count("Wall") == 10 && Count("Rock") == 10 && Count("Pebble") == 145 && scene[^1].transform.position.Z == 98);
 Check("start", t.rotation.y == 45 && man.pebbles == 100 && man.enabled && material.color == Color.cyan);
 
 Host.Frame("wd");
@@ -21,7 +23,7 @@ Check("steering", t.rotation.y == 45 + man.rotateSpeed * Time.deltaTime && t.pos
 Host.Frame(" ");
 var shot = scene[^1];
 Host.Frame("");
-bool fired = man.pebbles == 99 && shot.GetComponent<Rigidbody>().velocity != default;
+bool fired = man.pebbles == 99 && shot.GetComponent<Rigidbody>().velocity.X > 0;
 for (int i = 0; i < 100; i++) Host.Frame("");
 man.pebbles = 0;
 Host.Frame(" ");

@@ -41,7 +41,7 @@ public static class Host {
         while (Console.ReadLine() is string keys) {
             Frame(keys);
             var t = player.transform;
-            Console.WriteLine($"{t.position.ToString("0.##")} {t.rotation.y:0.##} {player.GetComponent<PlayerMan>().pebbles}");
+            Console.WriteLine($"{t.position:0.##} {t.rotation.y:0.##} {player.GetComponent<PlayerMan>().pebbles}");
         }
     }
 }

@@ -9,6 +9,7 @@ public partial class LandscapeMan : MonoBehaviour {
 
     // Use this for initialization
     void Start() {
+        StartPos = transform.position;
         for (int i = 15; i < 90; i+=15) {
             Instantiate(wall, StartPos + new Vector3(rand(-13, 13), 0, i), Quaternion.identity);
             Instantiate(wall, StartPos + new Vector3(rand(-13, 13), 0, i), Quaternion.identity);

@@ -63,7 +63,7 @@ public partial class PlayerMan : NetworkBehaviour {
         {
             GameObject projectile;
            
-            projectile = Instantiate(pebble, shootPos.position, Quaternion.identity);
+            projectile = Instantiate(pebble, shootPos.position, transform.rotation);
             projectile.GetComponent<WeaponMan>().speed = shootSpeed;
             NetworkServer.Spawn(projectile);
             pebbles--;

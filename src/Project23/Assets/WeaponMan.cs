@@ -10,7 +10,7 @@ public partial class WeaponMan : MonoBehaviour {
     void Start() {
         rb = GetComponent<Rigidbody>();
         player = GameObject.FindGameObjectWithTag("Player"); 
-        rb.velocity = player.transform.forward * speed * Time.deltaTime;
+        rb.velocity = transform.forward * speed * Time.deltaTime;
     }
 
     // Update is called once per frame
