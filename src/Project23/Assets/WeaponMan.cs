@@ -19,8 +19,7 @@ public partial class WeaponMan : MonoBehaviour {
     }
 
     void OnCollisionEnter(Collision c) {
-        string tag = c.transform.tag;
-        if (tag.Equals("Player")) {
+        if (c.transform.tag.Equals("Player")) {
             Destroy(gameObject);
             c.gameObject.GetComponent<PlayerHealth>().health--;
         }
